@@ -1,0 +1,498 @@
+using System;
+
+
+
+
+
+using ValleDex.PKIService;
+using System.Web.Services.Protocols;
+using System.Collections.Generic;
+using System.Web.Services;
+using ValleDex.RKIService;
+
+
+namespace ValleDex
+{
+    public class API
+    {
+        #region Constant
+        #region RG
+
+        const string RG_HashAlgorithm = "1";
+
+        #endregion
+
+        #region RF
+        const string RF_ReturnMethod = "0";
+
+        #endregion
+
+        #region CE
+        const string CE_PaddingMethod = "2";
+
+        #endregion
+
+        #region FC
+        const string FC_ServerSessionKey = "1";
+        #endregion
+
+        #region SA
+
+        const string SA_SaltLength = "2";
+        #endregion
+
+        const string SuccessCode = "89";
+        #endregion
+
+
+        public API()
+        { }
+
+
+        public static RETURN_CODE pki_signData(byte[] _command, byte[] _subcommand, byte[] _nounce, string _serialnum, string _serialnumHex, string username, string userpwd, ref string responselog)
+        {
+            RETURN_CODE returnCode = RETURN_CODE.ERT_PKI_PARAMETER_NULL_ERROR;
+            try
+            {
+                if (_command.Length == 0)
+                {
+                    returnCode = RETURN_CODE.ERT_PKI_UTF8_FORMAT_ERROR;
+                }
+                else
+                {
+                    byte[] arraySubcmd = { 0x00, 0x00 };
+                    string strsubCmd1s = Common.getHexStringFromBytes(arraySubcmd);
+
+                    string nouceHex = Common.getHexStringFromBytes(_nounce).ToUpper();
+
+                    string sendData = nouceHex + _serialnumHex + Common.getHexStringFromBytes(arraySubcmd);
+
+                    ValleDex.PKIService.CertService service = new ValleDex.PKIService.CertService();
+
+                    ValleDex.PKIService.SecuredWebServiceHeader header = new ValleDex.PKIService.SecuredWebServiceHeader();
+
+                    header.Username = username;
+                    header.Password = userpwd;
+
+                    header.DeviceSerialNumber = _serialnum + A.DG.U(53692);
+
+                    header.AuthenticatedToken = username;
+
+                    header.EchoMsg = nouceHex;
+
+                    header.DataContent = sendData.ToUpper();
+
+                    service.SecuredWebServiceHeaderValue = header;
+
+
+                    string str = service.DataSignature().ToString();
+
+
+                    XMLParser _xmlparser = new XMLParser();
+
+                    string[] certilist = null;
+                    string[] valuelist = null;
+                    bool ret = false;
+
+                    responselog = str;
+                    try
+                    {
+                        ret = _xmlparser.ParseXMLString(str, A.DG.U(53695), ref certilist, ref valuelist);
+
+                        if (ret == true)
+                        {
+                            #region success
+
+                            for (int i = 0; i < certilist.Length; i++)
+                            {
+                                responselog += valuelist[i].ToString().ToUpper() + A.DG.U(53726);
+                            }
+
+                            return RETURN_CODE.SUCCESS;
+
+
+                            #endregion
+
+                        }
+                        else
+                        {
+                            #region failed488
+
+                            returnCode = RETURN_CODE.ERT_PKI_SIGN_ERROR;
+                            #endregion
+                        }
+                    }
+                    catch (Exception ex)
+                    {
+                        responselog += A.DG.U(53726) + ex.Message.ToString();
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                responselog += A.DG.U(53726) + ex.Message.ToString();
+
+                returnCode = RETURN_CODE.ERT_PKI_SIGN_EXCEPTION;
+            }
+
+            return returnCode;
+        }
+        public static RETURN_CODE rki_PEDI(ref byte[] certCSK, string _DG, string serialnum,string username,string userpwd,
+            ref string strRKMSCSK, ref string strRKMSCEK, ref string strRKMSnonce, ref string responselog)
+        {
+            RETURN_CODE returnCode = RETURN_CODE.ERT_PKI_PARAMETER_NULL_ERROR;
+
+            try
+            {
+                if (certCSK.Length == 0)
+                {
+                    returnCode = RETURN_CODE.ERT_PKI_UTF8_FORMAT_ERROR;
+                }
+                else
+                {
+
+                    string param1 = Common.getHexStringFromBytes(certCSK).ToUpper();
+                    string hex1 = Common.getHexStringFromBytes(certCSK);
+
+                    RKI rkiobj = new RKI();
+                    ValleDex.RKIService.SecuredWebServiceHeader header1 = new ValleDex.RKIService.SecuredWebServiceHeader();
+
+
+                    header1.Username = username;
+                    header1.Password = userpwd;
+                    header1.SerialNumber = serialnum;
+
+                    header1.ProductName = A.DG.U(53731);
+                    header1.AuthenticatedToken = userpwd;
+
+                    rkiobj.SecuredWebServiceHeaderValue = header1;
+
+                    string strxml = rkiobj.PEDI(param1, param1, A.DG.U(53692), A.DG.U(53746), _DG);
+
+                    XMLParser _xmlparser = new XMLParser();
+
+                    string[] certilist = null;
+                    string[] valuelist = null;
+
+                    responselog = "";
+                    bool ret = _xmlparser.ParseXMLString(strxml, A.DG.U(53695), ref certilist, ref valuelist);
+
+                    if (ret == true)
+                    {
+                        #region success
+                        for (int i = 0; i < certilist.Length; i++)
+                        {
+                            hex1 = valuelist[i].ToString();
+
+                            responselog += hex1.ToUpper() + A.DG.U(53726);
+                        }
+
+                        return RETURN_CODE.SUCCESS;
+
+                        #endregion
+                    }
+
+                    Array.Resize(ref certilist, 2);
+                    Array.Resize(ref valuelist, 2);
+
+
+                    ret = _xmlparser.ParseXMLStringToByte(strxml, serialnum, A.DG.U(53749), ref certilist, ref valuelist);
+
+                    if (ret == false)
+                    {
+                        responselog = A.DG.U(53770);
+
+                        return RETURN_CODE.ERT_PKI_SIGN_ERROR;
+                    }
+
+                    
+                    for (int i = 0; i < certilist.Length; i++)
+                    {
+                        
+
+                        if (certilist[i].Contains(A.DG.U(53831)))
+                        {
+                            strRKMSCSK = valuelist[i].ToString().ToUpper();
+
+                        }
+
+                        if (certilist[i].Contains(A.DG.U(53836)))
+                        {
+                            strRKMSCEK = valuelist[i].ToString().ToUpper();
+
+                        }
+
+                        if (certilist[i].Contains(A.DG.U(53841)))
+                        {
+                            strRKMSnonce = valuelist[i].ToString().ToUpper();
+
+                        }
+                    }
+                }
+            }
+
+            catch (Exception e)
+            {
+                returnCode = RETURN_CODE.ERT_PKI_SIGN_ERROR;
+            }
+            return returnCode;
+
+
+        }
+        public static RETURN_CODE rki_PEDK(string KN, byte[] RSAsign, string deviceNonce, string serialnum,
+            string username, string userpwd, ref string strXML, ref string rkmsAP, ref string rkmsKN, ref string rkmsKA,
+            ref string rkmsKB, ref string rkmsCE, ref string rmksNonce, ref string responselog)
+        {
+            RETURN_CODE returnCode = RETURN_CODE.ERT_PKI_PARAMETER_NULL_ERROR;
+
+
+
+            try
+            {
+                if (RSAsign.Length == 0)
+                {
+                    returnCode = RETURN_CODE.ERT_PKI_UTF8_FORMAT_ERROR;
+
+                    responselog = A.DG.U(53846);
+                }
+                else
+                {
+                    XMLParser _xmlparser = new XMLParser();
+                    string[] certilist = null;
+                    string[] valuelist = null;
+
+                    String sign = Common.getHexStringFromBytes(RSAsign);
+
+                    RKI rkiobj = new RKI();
+                    ValleDex.RKIService.SecuredWebServiceHeader header2 = new ValleDex.RKIService.SecuredWebServiceHeader();
+
+                    header2.Username = username;
+                    header2.Password = userpwd;
+                    header2.SerialNumber = serialnum;
+
+                    header2.ProductName = A.DG.U(53731);
+                    header2.AuthenticatedToken = userpwd;
+
+                    rkiobj.SecuredWebServiceHeaderValue = header2;
+
+
+                    rkiobj.SecuredWebServiceHeaderValue = header2;
+
+
+                    strXML = rkiobj.PEDK(KN, sign, deviceNonce, "", A.DG.U(53885), A.DG.U(53692)).ToString();
+
+                    responselog = strXML;
+                    string strData = "";
+                    bool ret = _xmlparser.ParseXMLString(strXML, A.DG.U(53695), ref certilist, ref valuelist);
+
+                    if (ret == true)
+                    {
+                        #region success
+                        responselog = "";
+                        for (int i = 0; i < certilist.Length; i++)
+                        {
+                            strData = valuelist[i].ToString();
+                            responselog += strData.ToUpper() + A.DG.U(53726);
+                        }
+
+
+                        returnCode = RETURN_CODE.SUCCESS;
+
+
+                        #endregion
+                    }
+
+                    Array.Resize(ref certilist, 7);
+                    Array.Resize(ref valuelist, 7);
+
+
+                    ret = _xmlparser.ParseXMLStringToByte(strXML, serialnum, A.DG.U(53888), ref certilist, ref valuelist);
+                    strData = "";
+                    for (int i = 0; i < certilist.Length; i++)
+                    {
+                        if (certilist[i].Contains(A.DG.U(53909)))
+                        {
+                            rkmsKN = valuelist[i].ToString();
+
+                        }
+
+
+                        if (certilist[i].Contains(A.DG.U(53914)))
+                        {
+                            rkmsKA = valuelist[i].ToString();
+
+                        }
+
+                        if (certilist[i].Contains(A.DG.U(53919)))
+                        {
+                            rkmsKB = valuelist[i].ToString();
+
+                        }
+
+                        if (certilist[i].Contains(A.DG.U(53924)))
+                        {
+                            rkmsAP = valuelist[i].ToString();
+
+                        }
+
+                        if (certilist[i].Contains(A.DG.U(53929)))
+                        {
+                            rkmsCE = valuelist[i].ToString();
+
+                        }
+
+                        if (certilist[i].Contains(A.DG.U(53841)))
+                        {
+                            rmksNonce = valuelist[i].ToString();
+
+                        }
+
+                    }
+
+                }
+
+
+            }
+
+            catch (Exception e)
+            {
+
+                returnCode = RETURN_CODE.ERT_PKI_SIGN_ERROR;
+            }
+
+
+
+            return returnCode;
+        }
+        public static RETURN_CODE rki_PEDV(byte[] arrayASN, byte[] arraySIGN3, byte[] pedknonce,
+            string serialnum, string username, string userpwd, ref string strXML, ref string responselog)
+        {
+
+
+            RETURN_CODE returnCode = RETURN_CODE.ERT_PKI_PARAMETER_NULL_ERROR;
+
+
+
+            try
+            {
+                if (arrayASN.Length == 0)
+                {
+                    returnCode = RETURN_CODE.ERT_PKI_UTF8_FORMAT_ERROR;
+                }
+                else
+                {
+                    string strasn = Common.getHexStringFromBytes(arrayASN);
+                    string sign32 = Common.getHexStringFromBytes(arraySIGN3);
+                    string pednonce = Common.getHexStringFromBytes(pedknonce);
+
+                    RKI rkiobj = new RKI();
+                    ValleDex.RKIService.SecuredWebServiceHeader header3 = new ValleDex.RKIService.SecuredWebServiceHeader();
+
+
+                    header3.Username = username;
+                    header3.Password = userpwd;
+                    header3.SerialNumber = serialnum;
+
+                    header3.ProductName = A.DG.U(53731);
+                    header3.AuthenticatedToken = userpwd;
+
+                    rkiobj.SecuredWebServiceHeaderValue = header3;
+
+                    strXML = rkiobj.PEDV(strasn, sign32, pednonce, "", A.DG.U(53885), A.DG.U(53692)).ToString();
+
+                    XMLParser _xmlparser = new XMLParser();
+
+                    string[] certilist = null;
+                    string[] valuelist = null;
+
+                    responselog = "";
+                    string strdata = "";
+                    bool ret = _xmlparser.ParseXMLString(strXML, A.DG.U(53695), ref certilist, ref valuelist);
+
+                    if (ret == true)
+                    {
+                        #region success
+                        for (int i = 0; i < certilist.Length; i++)
+                        {
+                            strdata = valuelist[i].ToString();
+                            responselog += strdata.ToUpper() + A.DG.U(53726);
+                        }
+
+                        return RETURN_CODE.SUCCESS;
+
+                        #endregion
+                    }
+
+                    Array.Resize(ref certilist, 2);
+                    Array.Resize(ref valuelist, 2);
+
+                }
+            }
+
+            catch (Exception e)
+            {
+
+                returnCode = RETURN_CODE.ERT_PKI_SIGN_ERROR;
+            }
+
+
+
+            return returnCode;
+        }
+
+
+        public static RETURN_CODE rki_DeviceGroup(ref string[] valueList, string serialnum,string username,string userpwd,ref string responselog)
+        {
+
+            RETURN_CODE returnCode = RETURN_CODE.ERT_PKI_PARAMETER_NULL_ERROR;
+            try
+            {
+                if (serialnum.Length == 0)
+                {
+                    returnCode = RETURN_CODE.ERT_PKI_UTF8_FORMAT_ERROR;
+                }
+                else
+                {
+
+                    RKI rkiobj = new RKI();
+                    ValleDex.RKIService.SecuredWebServiceHeader header3 = new ValleDex.RKIService.SecuredWebServiceHeader();
+
+                    header3.Username = username;
+                    header3.Password = userpwd;
+                    header3.SerialNumber = serialnum;
+
+                    header3.ProductName = A.DG.U(53731);
+                    header3.AuthenticatedToken = userpwd;
+
+                    rkiobj.SecuredWebServiceHeaderValue = header3;
+
+                    string strxml = rkiobj.DeviceGroupList(A.DG.U(53934)).ToString();
+
+                    XMLParser _xmlparser = new XMLParser();
+
+                    string[] certilist = null;
+
+                    List<string> mylist = new List<string>();
+
+                    bool ret = _xmlparser.ParseXMLElement(strxml, A.DG.U(53943), ref certilist, ref valueList);
+
+                    if (ret == false)
+                    {
+                        responselog = A.DG.U(53962);
+
+                        return RETURN_CODE.ERT_PKI_SIGN_ERROR;
+                    }
+                }
+            }
+
+            catch (Exception e)
+            {
+                returnCode = RETURN_CODE.ERT_PKI_SIGN_ERROR;
+            }
+
+            return returnCode;
+
+
+        }
+    }
+}

@@ -1,0 +1,120 @@
+using System;
+
+using System.Xml;
+
+
+namespace ValleDex
+{
+    public class XMLParser
+    {
+        public XMLParser()
+        { }
+
+        public bool ParseXMLStringToByte(string XMLstring, string serialnum, string tagname, ref string[] certlist, ref string[] valuelist)
+        {
+            XmlDocument xmldoc = new XmlDocument();
+            xmldoc.XmlResolver = null;
+
+
+            XmlNodeList xmlTagName;
+            int i = 0;
+
+            xmldoc.LoadXml(XMLstring);
+
+            xmlTagName = xmldoc.GetElementsByTagName(tagname);
+
+            int count = xmlTagName.Count;
+
+            Array.Resize(ref certlist, count);
+            Array.Resize(ref valuelist, count);
+
+            
+            for (i = 0; i <= xmlTagName.Count - 1; i++)
+            { 
+                string spin;
+
+                spin = xmlTagName[i].ChildNodes.Item(0).InnerText.Trim();
+
+                certlist[i] = xmlTagName[i].ChildNodes.Item(1).InnerText.Trim().ToUpper();
+
+                valuelist[i] = xmlTagName[i].ChildNodes.Item(2).InnerText.Trim().ToUpper();
+              
+            }
+
+            if (certlist.Length > 0)
+                return true;
+
+            return false;
+        }
+
+
+        public bool ParseXMLString(string XMLstring, string tagname, ref string[] fieldlist, ref string[] valuelist)
+        {
+            XmlDocument xmldoc = new XmlDocument();
+            xmldoc.XmlResolver = null;
+
+
+            XmlNodeList xmlTagName;
+            int i = 0;
+
+            xmldoc.LoadXml(XMLstring);
+
+            xmlTagName = xmldoc.GetElementsByTagName(tagname);
+
+            int count = xmlTagName.Count;
+
+            Array.Resize(ref fieldlist, count);
+            Array.Resize(ref valuelist, count);
+
+
+            for (i = 0; i <= xmlTagName.Count - 1; i++)
+            { 
+                 string spin;
+
+                spin = xmlTagName[i].ChildNodes.Item(0).InnerText.Trim();
+
+                fieldlist[i] = xmlTagName[i].ChildNodes.Item(1).InnerText.Trim();
+
+                valuelist[i] = xmlTagName[i].ChildNodes.Item(2).InnerText.Trim();
+               
+            }
+            if (fieldlist.Length > 0)
+                return true;
+            return false; 
+        }
+
+
+
+        public bool ParseXMLElement(string XMLstring, string tagname, ref string[] fieldlist, ref string[] valuelist)
+        {
+
+            XmlDocument xmldoc = new XmlDocument();
+            xmldoc.XmlResolver = null;
+
+            xmldoc.LoadXml(XMLstring);
+
+            XmlNodeList xmlTagName = xmldoc.GetElementsByTagName(tagname);
+
+            int count = xmlTagName.Count;
+
+            Array.Resize(ref valuelist, count);
+
+
+
+            XmlNodeList xmlvalue = xmldoc.GetElementsByTagName(tagname);
+
+            for (int j = 0; j < xmlvalue.Count; j++)
+            {
+                valuelist[j] = xmlvalue[j].InnerXml;
+                Console.WriteLine(xmlvalue[j].InnerXml);
+
+            }
+
+
+
+            if (valuelist.Length > 0)
+                return true;
+            return false;
+        }
+    }
+}
