@@ -108,7 +108,7 @@ namespace ValleDex
                                 responselog += valuelist[i].ToString().ToUpper() + A.DG.U(53726);
                             }
 
-                            return RETURN_CODE.SUCCESS;
+                            return RETURN_CODE.RETURN_CODE_DO_SUCCESS;
 
 
                             #endregion
@@ -187,7 +187,7 @@ namespace ValleDex
                             responselog += hex1.ToUpper() + A.DG.U(53726);
                         }
 
-                        return RETURN_CODE.SUCCESS;
+                        return RETURN_CODE.RETURN_CODE_DO_SUCCESS;
 
                         #endregion
                     }
@@ -296,7 +296,7 @@ namespace ValleDex
                         }
 
 
-                        returnCode = RETURN_CODE.SUCCESS;
+                        returnCode = RETURN_CODE.RETURN_CODE_DO_SUCCESS;
 
 
                         #endregion
@@ -418,7 +418,7 @@ namespace ValleDex
                             responselog += strdata.ToUpper() + A.DG.U(53726);
                         }
 
-                        return RETURN_CODE.SUCCESS;
+                        return RETURN_CODE.RETURN_CODE_DO_SUCCESS;
 
                         #endregion
                     }

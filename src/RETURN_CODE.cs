@@ -316,5 +316,12 @@ namespace ValleDex
         /// 0xFFF is 4095. That lies above the implicit block (0–34) and below 0x0C01.
         /// </summary>
         RETURN_CODE_COMMAND_UNAVAILABLE = 0xFFF,
+
+        // PKI and RKI web service codes, 0x1Dxx
+
+        ERT_PKI_PARAMETER_NULL_ERROR = 0x1D01,
+        ERT_PKI_UTF8_FORMAT_ERROR = 0x1D02,
+        ERT_PKI_SIGN_ERROR = 0x1D03,
+        ERT_PKI_SIGN_EXCEPTION = 0x1D04,
     };
 }
