@@ -228,6 +228,7 @@ namespace ValleDex
 
                         }
                     }
+                    returnCode = RETURN_CODE.RETURN_CODE_DO_SUCCESS;
                 }
             }
 
@@ -482,6 +483,7 @@ namespace ValleDex
 
                         return RETURN_CODE.ERT_PKI_SIGN_ERROR;
                     }
+                    returnCode = RETURN_CODE.RETURN_CODE_DO_SUCCESS;
                 }
             }
 
