@@ -187,7 +187,7 @@ namespace ValleDex
                             responselog += hex1.ToUpper() + A.DG.U(53726);
                         }
 
-                        return RETURN_CODE.RETURN_CODE_DO_SUCCESS;
+                        returnCode = RETURN_CODE.RETURN_CODE_DO_SUCCESS;
 
                         #endregion
                     }

@@ -1,7 +1,11 @@
 using System;
+using System.IO;
 using System.Linq;
+using System.Net;
+using System.Security;
 using System.Security.Cryptography;
 using System.Text;
+using System.Threading.Tasks;
 using Xunit;
 
 namespace ValleDex.Tests
@@ -58,6 +62,37 @@ namespace ValleDex.Tests
             Assert.Equal(RETURN_CODE.RETURN_CODE_DO_SUCCESS, Pedi("SN-I", device.ExportCspBlob(false)));
             Assert.NotEqual(Key(csk).ToXmlString(false), Key(cek).ToXmlString(false));
             Assert.Matches("^[0-9A-F]{32}$", pediNonce);
+
+            // An answer that also holds a result item still gives the keys.
+            HttpListener service = new HttpListener();
+            service.Prefixes.Add("http://localhost:8732/");
+            service.Start();
+            Task.Run(() =>
+            {
+                HttpListenerContext context = service.GetContext();
+                new StreamReader(context.Request.InputStream).ReadToEnd();
+                string answer = "<Answer><U53695><No>0</No><Name>GROUP-B</Name><Value>GROUP-B</Value></U53695>"
+                    + "<U53749><No>0</No><Name>U53831</Name><Value>0a</Value></U53749><U53749><No>1</No><Name>U53836</Name><Value>0b</Value></U53749>"
+                    + "<U53749><No>2</No><Name>U53841</Name><Value>0c</Value></U53749></Answer>";
+                byte[] body = Encoding.UTF8.GetBytes("<soap:Envelope xmlns:soap=\"http://schemas.xmlsoap.org/soap/envelope/\"><soap:Body>"
+                    + "<PEDIResponse xmlns=\"http://tempuri.org/\"><PEDIResult>" + SecurityElement.Escape(answer) + "</PEDIResult></PEDIResponse></soap:Body></soap:Envelope>");
+                context.Response.ContentType = "text/xml; charset=utf-8";
+                context.Response.OutputStream.Write(body, 0, body.Length);
+                context.Response.Close();
+            });
+            Properties.Settings settings = Properties.Settings.Default;
+            string url = settings.ValleDex_RKIService_RKI;
+            settings["ValleDex_RKIService_RKI"] = "http://localhost:8732/RKI.asmx";
+            try
+            {
+                Assert.Equal(RETURN_CODE.RETURN_CODE_DO_SUCCESS, Pedi("SN-I", device.ExportCspBlob(false)));
+                Assert.Equal(new[] { "0A", "0B", "0C" }, new[] { csk, cek, pediNonce });
+            }
+            finally
+            {
+                settings["ValleDex_RKIService_RKI"] = url;
+                service.Close();
+            }
         }
 
         [Fact]
