@@ -125,6 +125,8 @@ namespace ValleDex
                     catch (Exception ex)
                     {
                         responselog += A.DG.U(53726) + ex.Message.ToString();
+
+                        returnCode = RETURN_CODE.ERT_PKI_SIGN_ERROR;
                     }
                 }
             }
