@@ -6,7 +6,6 @@ using System;
 
 using ValleDex.PKIService;
 using System.Web.Services.Protocols;
-using System.Collections.Generic;
 using System.Web.Services;
 using ValleDex.RKIService;
 
@@ -61,8 +60,6 @@ namespace ValleDex
                 else
                 {
                     byte[] arraySubcmd = { 0x00, 0x00 };
-                    string strsubCmd1s = Common.getHexStringFromBytes(arraySubcmd);
-
                     string nouceHex = Common.getHexStringFromBytes(_nounce).ToUpper();
 
                     string sendData = nouceHex + _serialnumHex + Common.getHexStringFromBytes(arraySubcmd);
@@ -105,7 +102,7 @@ namespace ValleDex
 
                             for (int i = 0; i < certilist.Length; i++)
                             {
-                                responselog += valuelist[i].ToString().ToUpper() + A.DG.U(53726);
+                                responselog += valuelist[i].ToUpper() + A.DG.U(53726);
                             }
 
                             return RETURN_CODE.RETURN_CODE_DO_SUCCESS;
@@ -124,7 +121,7 @@ namespace ValleDex
                     }
                     catch (Exception ex)
                     {
-                        responselog += A.DG.U(53726) + ex.Message.ToString();
+                        responselog += A.DG.U(53726) + ex.Message;
 
                         returnCode = RETURN_CODE.ERT_PKI_SIGN_ERROR;
                     }
@@ -132,7 +129,7 @@ namespace ValleDex
             }
             catch (Exception ex)
             {
-                responselog += A.DG.U(53726) + ex.Message.ToString();
+                responselog += A.DG.U(53726) + ex.Message;
 
                 returnCode = RETURN_CODE.ERT_PKI_SIGN_EXCEPTION;
             }
@@ -154,7 +151,6 @@ namespace ValleDex
                 {
 
                     string param1 = Common.getHexStringFromBytes(certCSK).ToUpper();
-                    string hex1 = Common.getHexStringFromBytes(certCSK);
 
                     RKI rkiobj = new RKI();
                     ValleDex.RKIService.SecuredWebServiceHeader header1 = new ValleDex.RKIService.SecuredWebServiceHeader();
@@ -184,9 +180,7 @@ namespace ValleDex
                         #region success
                         for (int i = 0; i < certilist.Length; i++)
                         {
-                            hex1 = valuelist[i].ToString();
-
-                            responselog += hex1.ToUpper() + A.DG.U(53726);
+                            responselog += valuelist[i].ToUpper() + A.DG.U(53726);
                         }
 
                         returnCode = RETURN_CODE.RETURN_CODE_DO_SUCCESS;
@@ -214,19 +208,19 @@ namespace ValleDex
 
                         if (certilist[i].Contains(A.DG.U(53831)))
                         {
-                            strRKMSCSK = valuelist[i].ToString().ToUpper();
+                            strRKMSCSK = valuelist[i].ToUpper();
 
                         }
 
                         if (certilist[i].Contains(A.DG.U(53836)))
                         {
-                            strRKMSCEK = valuelist[i].ToString().ToUpper();
+                            strRKMSCEK = valuelist[i].ToUpper();
 
                         }
 
                         if (certilist[i].Contains(A.DG.U(53841)))
                         {
-                            strRKMSnonce = valuelist[i].ToString().ToUpper();
+                            strRKMSnonce = valuelist[i].ToUpper();
 
                         }
                     }
@@ -279,13 +273,9 @@ namespace ValleDex
                     rkiobj.SecuredWebServiceHeaderValue = header2;
 
 
-                    rkiobj.SecuredWebServiceHeaderValue = header2;
-
-
                     strXML = rkiobj.PEDK(KN, sign, deviceNonce, "", A.DG.U(53885), A.DG.U(53692)).ToString();
 
                     responselog = strXML;
-                    string strData = "";
                     bool ret = _xmlparser.ParseXMLString(strXML, A.DG.U(53695), ref certilist, ref valuelist);
 
                     if (ret == true)
@@ -294,8 +284,7 @@ namespace ValleDex
                         responselog = "";
                         for (int i = 0; i < certilist.Length; i++)
                         {
-                            strData = valuelist[i].ToString();
-                            responselog += strData.ToUpper() + A.DG.U(53726);
+                            responselog += valuelist[i].ToUpper() + A.DG.U(53726);
                         }
 
 
@@ -310,43 +299,42 @@ namespace ValleDex
 
 
                     ret = _xmlparser.ParseXMLStringToByte(strXML, serialnum, A.DG.U(53888), ref certilist, ref valuelist);
-                    strData = "";
                     for (int i = 0; i < certilist.Length; i++)
                     {
                         if (certilist[i].Contains(A.DG.U(53909)))
                         {
-                            rkmsKN = valuelist[i].ToString();
+                            rkmsKN = valuelist[i];
 
                         }
 
 
                         if (certilist[i].Contains(A.DG.U(53914)))
                         {
-                            rkmsKA = valuelist[i].ToString();
+                            rkmsKA = valuelist[i];
 
                         }
 
                         if (certilist[i].Contains(A.DG.U(53919)))
                         {
-                            rkmsKB = valuelist[i].ToString();
+                            rkmsKB = valuelist[i];
 
                         }
 
                         if (certilist[i].Contains(A.DG.U(53924)))
                         {
-                            rkmsAP = valuelist[i].ToString();
+                            rkmsAP = valuelist[i];
 
                         }
 
                         if (certilist[i].Contains(A.DG.U(53929)))
                         {
-                            rkmsCE = valuelist[i].ToString();
+                            rkmsCE = valuelist[i];
 
                         }
 
                         if (certilist[i].Contains(A.DG.U(53841)))
                         {
-                            rmksNonce = valuelist[i].ToString();
+                            rmksNonce = valuelist[i];
 
                         }
 
@@ -409,7 +397,6 @@ namespace ValleDex
                     string[] valuelist = null;
 
                     responselog = "";
-                    string strdata = "";
                     bool ret = _xmlparser.ParseXMLString(strXML, A.DG.U(53695), ref certilist, ref valuelist);
 
                     if (ret == true)
@@ -417,8 +404,7 @@ namespace ValleDex
                         #region success
                         for (int i = 0; i < certilist.Length; i++)
                         {
-                            strdata = valuelist[i].ToString();
-                            responselog += strdata.ToUpper() + A.DG.U(53726);
+                            responselog += valuelist[i].ToUpper() + A.DG.U(53726);
                         }
 
                         return RETURN_CODE.RETURN_CODE_DO_SUCCESS;
@@ -474,8 +460,6 @@ namespace ValleDex
                     XMLParser _xmlparser = new XMLParser();
 
                     string[] certilist = null;
-
-                    List<string> mylist = new List<string>();
 
                     bool ret = _xmlparser.ParseXMLElement(strxml, A.DG.U(53943), ref certilist, ref valueList);
 
