@@ -31,10 +31,6 @@ namespace ValleDex
             
             for (i = 0; i <= xmlTagName.Count - 1; i++)
             { 
-                string spin;
-
-                spin = xmlTagName[i].ChildNodes.Item(0).InnerText.Trim();
-
                 certlist[i] = xmlTagName[i].ChildNodes.Item(1).InnerText.Trim().ToUpper();
 
                 valuelist[i] = xmlTagName[i].ChildNodes.Item(2).InnerText.Trim().ToUpper();
@@ -69,10 +65,6 @@ namespace ValleDex
 
             for (i = 0; i <= xmlTagName.Count - 1; i++)
             { 
-                 string spin;
-
-                spin = xmlTagName[i].ChildNodes.Item(0).InnerText.Trim();
-
                 fieldlist[i] = xmlTagName[i].ChildNodes.Item(1).InnerText.Trim();
 
                 valuelist[i] = xmlTagName[i].ChildNodes.Item(2).InnerText.Trim();
@@ -101,12 +93,10 @@ namespace ValleDex
 
 
 
-            XmlNodeList xmlvalue = xmldoc.GetElementsByTagName(tagname);
-
-            for (int j = 0; j < xmlvalue.Count; j++)
+            for (int j = 0; j < xmlTagName.Count; j++)
             {
-                valuelist[j] = xmlvalue[j].InnerXml;
-                Console.WriteLine(xmlvalue[j].InnerXml);
+                valuelist[j] = xmlTagName[j].InnerXml;
+                Console.WriteLine(xmlTagName[j].InnerXml);
 
             }
 
