@@ -60,9 +60,9 @@ namespace ValleDex
                 else
                 {
                     byte[] arraySubcmd = { 0x00, 0x00 };
-                    string nouceHex = Common.getHexStringFromBytes(_nounce).ToUpper();
+                    string nonceHex = Common.getHexStringFromBytes(_nounce).ToUpper();
 
-                    string sendData = nouceHex + _serialnumHex + Common.getHexStringFromBytes(arraySubcmd);
+                    string sendData = nonceHex + _serialnumHex + Common.getHexStringFromBytes(arraySubcmd);
 
                     ValleDex.PKIService.CertService service = new ValleDex.PKIService.CertService();
 
@@ -75,14 +75,14 @@ namespace ValleDex
 
                     header.AuthenticatedToken = username;
 
-                    header.EchoMsg = nouceHex;
+                    header.EchoMsg = nonceHex;
 
                     header.DataContent = sendData.ToUpper();
 
                     service.SecuredWebServiceHeaderValue = header;
 
 
-                    string str = service.DataSignature().ToString();
+                    string strxml = service.DataSignature().ToString();
 
 
                     XMLParser _xmlparser = new XMLParser();
@@ -91,10 +91,10 @@ namespace ValleDex
                     string[] valuelist = null;
                     bool ret = false;
 
-                    responselog = str;
+                    responselog = strxml;
                     try
                     {
-                        ret = _xmlparser.ParseXMLString(str, A.DG.U(53695), ref certilist, ref valuelist);
+                        ret = _xmlparser.ParseXMLString(strxml, A.DG.U(53695), ref certilist, ref valuelist);
 
                         if (ret == true)
                         {
@@ -113,7 +113,7 @@ namespace ValleDex
                         }
                         else
                         {
-                            #region failed488
+                            #region failed
 
                             returnCode = RETURN_CODE.ERT_PKI_SIGN_ERROR;
                             #endregion
@@ -150,22 +150,22 @@ namespace ValleDex
                 else
                 {
 
-                    string param1 = Common.getHexStringFromBytes(certCSK).ToUpper();
+                    string certHex = Common.getHexStringFromBytes(certCSK).ToUpper();
 
                     RKI rkiobj = new RKI();
-                    ValleDex.RKIService.SecuredWebServiceHeader header1 = new ValleDex.RKIService.SecuredWebServiceHeader();
+                    ValleDex.RKIService.SecuredWebServiceHeader header = new ValleDex.RKIService.SecuredWebServiceHeader();
 
 
-                    header1.Username = username;
-                    header1.Password = userpwd;
-                    header1.SerialNumber = serialnum;
+                    header.Username = username;
+                    header.Password = userpwd;
+                    header.SerialNumber = serialnum;
 
-                    header1.ProductName = A.DG.U(53731);
-                    header1.AuthenticatedToken = userpwd;
+                    header.ProductName = A.DG.U(53731);
+                    header.AuthenticatedToken = userpwd;
 
-                    rkiobj.SecuredWebServiceHeaderValue = header1;
+                    rkiobj.SecuredWebServiceHeaderValue = header;
 
-                    string strxml = rkiobj.PEDI(param1, param1, A.DG.U(53692), A.DG.U(53746), _DG);
+                    string strxml = rkiobj.PEDI(certHex, certHex, A.DG.U(53692), A.DG.U(53746), _DG);
 
                     XMLParser _xmlparser = new XMLParser();
 
@@ -261,16 +261,16 @@ namespace ValleDex
                     String sign = Common.getHexStringFromBytes(RSAsign);
 
                     RKI rkiobj = new RKI();
-                    ValleDex.RKIService.SecuredWebServiceHeader header2 = new ValleDex.RKIService.SecuredWebServiceHeader();
+                    ValleDex.RKIService.SecuredWebServiceHeader header = new ValleDex.RKIService.SecuredWebServiceHeader();
 
-                    header2.Username = username;
-                    header2.Password = userpwd;
-                    header2.SerialNumber = serialnum;
+                    header.Username = username;
+                    header.Password = userpwd;
+                    header.SerialNumber = serialnum;
 
-                    header2.ProductName = A.DG.U(53731);
-                    header2.AuthenticatedToken = userpwd;
+                    header.ProductName = A.DG.U(53731);
+                    header.AuthenticatedToken = userpwd;
 
-                    rkiobj.SecuredWebServiceHeaderValue = header2;
+                    rkiobj.SecuredWebServiceHeaderValue = header;
 
 
                     strXML = rkiobj.PEDK(KN, sign, deviceNonce, "", A.DG.U(53885), A.DG.U(53692)).ToString();
@@ -373,23 +373,23 @@ namespace ValleDex
                 else
                 {
                     string strasn = Common.getHexStringFromBytes(arrayASN);
-                    string sign32 = Common.getHexStringFromBytes(arraySIGN3);
+                    string sign = Common.getHexStringFromBytes(arraySIGN3);
                     string pednonce = Common.getHexStringFromBytes(pedknonce);
 
                     RKI rkiobj = new RKI();
-                    ValleDex.RKIService.SecuredWebServiceHeader header3 = new ValleDex.RKIService.SecuredWebServiceHeader();
+                    ValleDex.RKIService.SecuredWebServiceHeader header = new ValleDex.RKIService.SecuredWebServiceHeader();
 
 
-                    header3.Username = username;
-                    header3.Password = userpwd;
-                    header3.SerialNumber = serialnum;
+                    header.Username = username;
+                    header.Password = userpwd;
+                    header.SerialNumber = serialnum;
 
-                    header3.ProductName = A.DG.U(53731);
-                    header3.AuthenticatedToken = userpwd;
+                    header.ProductName = A.DG.U(53731);
+                    header.AuthenticatedToken = userpwd;
 
-                    rkiobj.SecuredWebServiceHeaderValue = header3;
+                    rkiobj.SecuredWebServiceHeaderValue = header;
 
-                    strXML = rkiobj.PEDV(strasn, sign32, pednonce, "", A.DG.U(53885), A.DG.U(53692)).ToString();
+                    strXML = rkiobj.PEDV(strasn, sign, pednonce, "", A.DG.U(53885), A.DG.U(53692)).ToString();
 
                     XMLParser _xmlparser = new XMLParser();
 
@@ -444,16 +444,16 @@ namespace ValleDex
                 {
 
                     RKI rkiobj = new RKI();
-                    ValleDex.RKIService.SecuredWebServiceHeader header3 = new ValleDex.RKIService.SecuredWebServiceHeader();
+                    ValleDex.RKIService.SecuredWebServiceHeader header = new ValleDex.RKIService.SecuredWebServiceHeader();
 
-                    header3.Username = username;
-                    header3.Password = userpwd;
-                    header3.SerialNumber = serialnum;
+                    header.Username = username;
+                    header.Password = userpwd;
+                    header.SerialNumber = serialnum;
 
-                    header3.ProductName = A.DG.U(53731);
-                    header3.AuthenticatedToken = userpwd;
+                    header.ProductName = A.DG.U(53731);
+                    header.AuthenticatedToken = userpwd;
 
-                    rkiobj.SecuredWebServiceHeaderValue = header3;
+                    rkiobj.SecuredWebServiceHeaderValue = header;
 
                     string strxml = rkiobj.DeviceGroupList(A.DG.U(53934)).ToString();
 
